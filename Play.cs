@@ -20,7 +20,7 @@ public static class Play {
 		if (word[0] == "click") GameObject.Find(word[1])?.SendMessage("OnMouseDown");
 		if (word[0] == "hit" && GameObject.Find(word[1])?.GetComponent<Collider>() is Collider collider) GameObject.Find("boat")?.SendMessage("OnTriggerEnter", collider);
 		if (word[0] == "esc") Input.held = Input.pressed = KeyCode.Escape;
-		if (word[0] == "wait" && float.TryParse(word[1], out var seconds)) for (int i = 1; i < Math.Round(seconds * 50); i++) Application.Frame();
+		if (word[0] == "wait" && float.TryParse(word[1], out var seconds)) for (int i = 1; i < Math.Round(seconds / Time.deltaTime); i++) Application.Frame();
 		Application.Frame();
 		Input.held = null;
 		Console.WriteLine($"{Time.time:0.00}s level {Application.loadedLevel}{(Application.quit ? " quit" : "")}: " + string.Join(" ", GameObject.all.Where(o => o.activeInHierarchy).Select(o =>

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine, which no registry serves: only the members that src/ and Play.cs call.
-// Application.Frame plays one frame of 0.02 s; engine messages reach the scripts' private methods by name.
+// Application.Frame plays one frame of Time.deltaTime; engine messages reach the scripts' private methods by name.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -87,7 +87,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float time, timeScale = 1;
+		public static float time, timeScale = 1, deltaTime = 0.02f;
 	}
 
 	public static class Input {
@@ -111,14 +111,14 @@ namespace UnityEngine {
 				loading = 0;
 				levels[loadedLevel]();
 			}
-			Time.time += 0.02f * Time.timeScale;
+			Time.time += Time.deltaTime * Time.timeScale;
 			var live = GameObject.all.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var behaviour in live.Where(b => !b.started)) {
 				behaviour.started = true;
 				behaviour.Call("Start");
 			}
 			foreach (var behaviour in live) behaviour.Call("Update");
-			foreach (var routine in MonoBehaviour.routines.Where(r => Time.time + 0.01f >= ((WaitForSeconds)r.Current).end).ToList()) {
+			foreach (var routine in MonoBehaviour.routines.Where(r => Time.time + Time.deltaTime / 2 >= ((WaitForSeconds)r.Current).end).ToList()) {
 				MonoBehaviour.routines.Remove(routine);
 				MonoBehaviour.Resume(routine);
 			}
