@@ -13,14 +13,14 @@ public class boatselection : MonoBehaviour {
 	void Update () {
 		// Reads the static choice kept by pressright; 1 shows the first boat and 2 shows the
 		// second.
-		if ( pressright.r == 1)
+		if ( pressright.choice == 1)
 		{
 			boat1.SetActive (true);
 			boat2.SetActive (false);
 			
 		}
 		
-		if ( pressright.r == 2)
+		if ( pressright.choice == 2)
 		{
 			boat2.SetActive (true);
 			boat1.SetActive (false);

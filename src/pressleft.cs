@@ -11,10 +11,10 @@ public class pressleft : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// Keeps the selection from going below 1, the lowest boat index.
-		if(pressright.r>1)
+		if(pressright.choice>1)
 		{
 		
-		pressright.r -=1;
+		pressright.choice -=1;
 		
 		}
 	}

@@ -6,25 +6,25 @@ public class pressright : MonoBehaviour {
 	/// <summary>
 	/// Static, so one value is shared by every script. It is reset to 1 when this component starts.
 	/// </summary>
-	public static float r ;
+	public static float choice ;
 	// Use this for initialization
 	void Start () {
-		r=1;
+		choice=1;
 	}
 
 	void OnMouseDown()
 	{
 		// Caps the selection at 2, the highest boat index.
-		if(r<2)
+		if(choice<2)
 			{
-			r +=1;
+			choice +=1;
 			}
 	}
 	// Update is called once per frame
 	void Update () {
 		// Moves the selection marker horizontally to the chosen boat, keeping its y and z
 		// unchanged.
-		if(r==1)
+		if(choice==1)
 		{
 			float px = 0.78f;
    		 	Vector3 pos = selet.transform.position;
@@ -33,7 +33,7 @@ public class pressright : MonoBehaviour {
 			
 			
 		}
-		if(r==2)
+		if(choice==2)
 		{
 			float px = -9.16f;
    		 	Vector3 pos = selet.transform.position;

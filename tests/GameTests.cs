@@ -23,12 +23,12 @@ public class GameTests {
 		Assert.Equal(-9.16f, GameObject.Find("marker").transform.position.x);
 		Assert.True(Shown("boat2") && !Shown("boat1"));
 		Play.Command("click right");
-		Assert.Equal(2, pressright.r);
+		Assert.Equal(2, pressright.choice);
 		Play.Command("click left");
 		Assert.Equal(0.78f, GameObject.Find("marker").transform.position.x);
 		Assert.True(Shown("boat1") && !Shown("boat2"));
 		Play.Command("click left");
-		Assert.Equal(1, pressright.r);
+		Assert.Equal(1, pressright.choice);
 	}
 
 	[Fact]
