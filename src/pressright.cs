@@ -26,18 +26,16 @@ public class pressright : MonoBehaviour {
 		// unchanged.
 		if(choice==1)
 		{
-			float px = 0.78f;
    		 	Vector3 pos = selet.transform.position;
-        	pos.x = px;
+        	pos.x = 0.78f;
         	selet.transform.position = pos;
 			
 			
 		}
 		if(choice==2)
 		{
-			float px = -9.16f;
    		 	Vector3 pos = selet.transform.position;
-        	pos.x = px;
+        	pos.x = -9.16f;
         	selet.transform.position = pos;
 			
 			
