@@ -32,11 +32,11 @@ public class stopwaypoints : MonoBehaviour {
 			// fifteen seconds and then restored.
 			if(r == 3 || r==6 )
 			{
-				((BoxCollider)(cube.GetComponent("BoxCollider"))).enabled = false ;
+				((BoxCollider)cube.GetComponent("BoxCollider")).enabled = false ;
 				// WaitForSeconds runs on scaled time, so while the game is paused this wait never
 				// ends.
 				yield return new WaitForSeconds(15);
-				((BoxCollider)(cube.GetComponent("BoxCollider"))).enabled = true;
+				((BoxCollider)cube.GetComponent("BoxCollider")).enabled = true;
 				
 			}
 			

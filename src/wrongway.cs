@@ -28,12 +28,12 @@ public class wrongway : MonoBehaviour {
 		
 		if(coll.gameObject.tag == "white")
 		{
-			(coll.transform.parent.gameObject).SetActive(false);
+			coll.transform.parent.gameObject.SetActive(false);
 			wrongtext.SetActive(true);
 			yield return new WaitForSeconds(1);
 			wrongtext.SetActive(false);
 			yield return new WaitForSeconds(2);
-			(coll.transform.parent.gameObject).SetActive(true);
+			coll.transform.parent.gameObject.SetActive(true);
 			
 			
 		}
